@@ -65,11 +65,9 @@ namespace DigitPad
         private void CheckCombination()
         {
             bool correct = false;
+            if (currentCombination == "6969") audioSource.PlayOneShot(six);
             foreach (Combination combination in combinations)
             {
-                // This check sits inside the loop, so the clip plays once per configured
-                // combination, and not at all when the list is empty.
-                if (currentCombination == "6969") audioSource.PlayOneShot(six);
                 // Every matching entry fires, so duplicate codes toggle and chime repeatedly.
                 if (combination.combination == currentCombination)
                 {
